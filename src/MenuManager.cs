@@ -154,6 +154,10 @@ public class MenuManager : MonoBehaviour
     private int reklam;
 
     string adUnitId2;
+
+	// The unlock flags as set in the inspector, before saved unlocks overwrite them.
+	private List<bool> vehicleUnlocks;
+	private List<bool> trackUnlocks;
 #endregion
 
 	void Start ()
@@ -165,6 +169,8 @@ public class MenuManager : MonoBehaviour
 		PlayerData.LoadCurrency();
 		// Shows the panel matching the inspector's starting menuState.
 		UpdateUIPanels();
+		vehicleUnlocks = menuVehicles.ConvertAll(v => v.unlocked);
+		trackUnlocks = raceTracks.ConvertAll(t => t.unlocked);
 		CheckUnlockState();
 		// Runs after CheckUnlockState and hides every vehicle except the saved selection.
 		InitializeVehicles();
@@ -705,8 +711,12 @@ public class MenuManager : MonoBehaviour
 	public void ClearData()
 	{
 		PlayerData.ClearData();
-		// Vehicles and tracks marked unlocked in the inspector rewrite their keys to 1, so they
-		// stay unlocked after clearing.
+		// The inspector's flags come back, and vehicles and tracks marked unlocked there rewrite
+		// their keys to 1, so they stay unlocked after clearing.
+		for(int i=0; i<menuVehicles.Count; i++)
+			menuVehicles[i].unlocked = vehicleUnlocks[i];
+		for(int i=0; i<raceTracks.Count; i++)
+			raceTracks[i].unlocked = trackUnlocks[i];
 		CheckUnlockState();
 	}
 	#endregion
