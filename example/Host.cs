@@ -14,11 +14,11 @@ public static class Host
 {
 	public static void Main(string[] args)
 	{
-		Scenes.Open("Menu");
 		// A saved game's currency, as a device would hold it: --currency N.
 		int at = Array.IndexOf(args, "--currency");
 		if(at >= 0)
 			PlayerPrefs.SetInt("Currency", int.Parse(args[at + 1]));
+		Scenes.Open("Menu");
 		EngineLoop.Step();
 		Console.Write(Show());
 		string line;

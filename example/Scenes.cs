@@ -14,11 +14,10 @@ public static class Scenes
 	public static readonly string[] trackScenes = { "Harbour", "Desert" };
 
 	/// <summary>
-	/// Starts afresh (empty saved data) in the named scene; later loads are built here too.
+	/// Loads the named scene now; the scenes that scripts load later are built here too.
 	/// </summary>
 	public static void Open(string scene)
 	{
-		EngineLoop.Reset();
 		EngineLoop.sceneBuilder = Build;
 		EngineLoop.Load(scene);
 	}

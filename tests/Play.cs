@@ -13,13 +13,15 @@ using Xunit;
 static class Play
 {
 	/// <summary>
-	/// Starts afresh in the host's scene under an English culture; before runs ahead of its first frame.
+	/// Starts afresh in the host's scene under an English culture, and runs its first frame; before
+	/// runs on the empty saved data, ahead of the scene.
 	/// </summary>
 	public static void Open(string scene, Action before = null)
 	{
 		CultureInfo.CurrentCulture = CultureInfo.CurrentUICulture = CultureInfo.GetCultureInfo("en-US");
-		Scenes.Open(scene);
+		EngineLoop.Reset();
 		before?.Invoke();
+		Scenes.Open(scene);
 		EngineLoop.Step();
 	}
 
