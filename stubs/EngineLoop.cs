@@ -139,9 +139,10 @@ namespace UnityEngine
 			}
 		}
 
-		internal static void StartCoroutine(MonoBehaviour owner, IEnumerator routine) => Resume(owner, routine);
-
-		static void Resume(MonoBehaviour owner, IEnumerator routine)
+		/// <summary>
+		/// Runs the routine to its next yield and has the frame loop resume it when that is done.
+		/// </summary>
+		internal static void Resume(MonoBehaviour owner, IEnumerator routine)
 		{
 			try
 			{

@@ -133,7 +133,7 @@ namespace UnityEngine
 		/// <summary>
 		/// Runs the routine to its first yield now; the frame loop resumes it.
 		/// </summary>
-		public void StartCoroutine(IEnumerator routine) => EngineLoop.StartCoroutine(this, routine);
+		public void StartCoroutine(IEnumerator routine) => EngineLoop.Resume(this, routine);
 
 		/// <summary>
 		/// Calls the named method of this behaviour, private too, after that many seconds of scaled time.
