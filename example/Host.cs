@@ -55,6 +55,7 @@ public static class Host
 				if(!Enum.TryParse(arg, out KeyCode key))
 					return Unknown("key", arg);
 				EngineLoop.Press(key);
+				EngineLoop.Step(); // the scripts draw a key's effect on the frame after it
 				break;
 			case "tap":
 				string[] point = arg.Split(' ');
@@ -87,7 +88,8 @@ public static class Host
 	}
 
 	/// <summary>
-	/// The active scene, the active panels, every visible text as "name: text", and the sounds played.
+	/// The active scene, the active panels, every visible text, control value and unfilled image as
+	/// "name: value", the enabled cameras, and the sounds played.
 	/// </summary>
 	public static string Show()
 	{
@@ -100,10 +102,25 @@ public static class Host
 			Text text = o.GetComponent<Text>();
 			TextMesh mesh = o.GetComponent<TextMesh>();
 			AudioSource sound = o.GetComponent<AudioSource>();
+			Slider slider = o.GetComponent<Slider>();
+			Toggle toggle = o.GetComponent<Toggle>();
+			InputField input = o.GetComponent<InputField>();
+			Image image = o.GetComponent<Image>();
+			Camera camera = o.GetComponent<Camera>();
 			if(text && text.enabled && text.text != "")
 				s.AppendLine("  " + o.name + ": " + text.text);
 			if(mesh && mesh.text != "")
 				s.AppendLine("  " + o.name + ": " + mesh.text);
+			if(slider && slider.enabled)
+				s.AppendLine("  " + o.name + ": " + slider.value.ToString(CultureInfo.InvariantCulture));
+			if(toggle && toggle.enabled)
+				s.AppendLine("  " + o.name + ": " + (toggle.isOn ? "on" : "off"));
+			if(input && input.enabled && input.text != "")
+				s.AppendLine("  " + o.name + ": " + input.text);
+			if(image && image.enabled && image.fillAmount < 1)
+				s.AppendLine("  " + o.name + ": fill " + image.fillAmount.ToString(CultureInfo.InvariantCulture));
+			if(camera && camera.enabled)
+				s.AppendLine("  camera: " + o.name);
 			if(sound && sound.timesPlayed > 0)
 				s.AppendLine("  sound " + o.name + " played " + sound.timesPlayed + " times");
 		}
