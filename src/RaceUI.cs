@@ -127,11 +127,11 @@ public class RaceUI : MonoBehaviour
 	{
 		// On the frame the tagged player is first found, the component is only cached. UI updates
 		// start on the next frame. While no object tagged "Player" exists, player stays unset and
-		// the else branch runs with it null.
+		// the UI is not updated.
 		if(!player && GameObject.FindGameObjectWithTag("Player"))
 		{
 			player = GameObject.FindGameObjectWithTag("Player").GetComponent<Statistics>();
-		}else{
+		}else if(player){
 			UpdateUI();
 			VehicleGUI();
 		}

@@ -159,6 +159,24 @@ public class RaceTests
 	}
 
 	[Fact]
+	public void ReadOutsWaitWhileNoPlayerIsFound()
+	{
+		EngineLoop.Reset();
+		Scenes.Open("Harbour");
+		GameObject player = GameObject.Find("Player");
+		player.tag = "Untagged";
+		System.IO.TextWriter console = System.Console.Error;
+		System.IO.StringWriter errors = new System.IO.StringWriter();
+		System.Console.SetError(errors);
+		EngineLoop.Run(0.06f);
+		System.Console.SetError(console);
+		Assert.Equal("", errors.ToString());
+		player.tag = "Player";
+		EngineLoop.Run(0.06f);
+		Assert.Equal("Pos 1/3", Text("Rank"));
+	}
+
+	[Fact]
 	public void OnePanelAtATimeByPriority()
 	{
 		RaceUI ui = OpenTrack();
