@@ -78,7 +78,7 @@ public class CameraSwitcher : MonoBehaviour
 	void OnDestroy()
 	{
 		// Turns the first camera and its listener back on when this switcher goes away.
-		if(!cameras[0])
+		if(cameras.Count == 0 || !cameras[0])
 		return;
 		
 		cameras[0].GetComponent<AudioListener>().enabled = true;

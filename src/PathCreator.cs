@@ -39,11 +39,11 @@ public class PathCreator : MonoBehaviour
 		for(int i=0; i<nodes.Length; i++)
 		nodes[i] = allChildren[i];
 		
-		for(int i=0; i<nodes.Length;i++)
+		for(int i=1; i<nodes.Length;i++)
 		{
-			// Subtracting down lifts each point one unit. The modulo joins the last entry back to
-			// the first to close the loop.
-			Debug.DrawLine(nodes[i].position - Vector3.down, nodes[(i+1)%nodes.Length].position - Vector3.down, pathColor);
+			// Subtracting down lifts each point one unit. Entry 0 is the container itself; the modulo
+			// joins the last node back to the first to close the loop.
+			Debug.DrawLine(nodes[i].position - Vector3.down, nodes[i%(nodes.Length-1)+1].position - Vector3.down, pathColor);
 		}
 
 		int count = 0;		

@@ -1510,37 +1510,37 @@ public class RaceUI : MonoBehaviour
 				returnedText = "You unlocked ";
 			}else if(Application.systemLanguage == SystemLanguage.Spanish)
 			{
-				returnedText = "Ganaste ";
+				returnedText = "Desbloqueaste ";
 			}else if(Application.systemLanguage == SystemLanguage.Russian)
 			{
-				returnedText = "Ты победил ";
+				returnedText = "Ты разблокировал ";
 			}else if(Application.systemLanguage == SystemLanguage.Portuguese)
 			{
-				returnedText = "Você Ganhou ";
+				returnedText = "Você Desbloqueou ";
 			}else if(Application.systemLanguage == SystemLanguage.Arabic)
 			{
-				returnedText = "أنت ربحت ";
+				returnedText = "لقد فتحت ";
 			}else if(Application.systemLanguage == SystemLanguage.Thai)
 			{
-				returnedText = "คุณได้รับรางวัล ";
+				returnedText = "คุณปลดล็อค ";
 			}else if(Application.systemLanguage == SystemLanguage.Indonesian)
 			{
-				returnedText = "Anda memenangkan ";
+				returnedText = "Anda membuka ";
 			}else if(Application.systemLanguage == SystemLanguage.Italian)
 			{
-				returnedText = "Hai vinto";
+				returnedText = "Hai sbloccato";
 			}else if(Application.systemLanguage == SystemLanguage.Japanese)
 			{
-				returnedText = "あなたが勝ちました ";
+				returnedText = "ロックを解除しました ";
 			}else if(Application.systemLanguage == SystemLanguage.French)
 			{
-				returnedText = "Tu as gagné";
+				returnedText = "Tu as débloqué";
 			}else if(Application.systemLanguage == SystemLanguage.German)
 			{
-				returnedText = "Du hast gewonnen";
+				returnedText = "Du hast freigeschaltet";
 			}else if(Application.systemLanguage == SystemLanguage.Korean)
 			{
-				returnedText = "당신은 원";
+				returnedText = "잠금 해제";
 			}else if(Application.systemLanguage == SystemLanguage.Vietnamese)
 			{
 				returnedText = "bạn mở khóa";

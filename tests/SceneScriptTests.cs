@@ -54,8 +54,8 @@ public class SceneScriptTests
 		Transform[] nodes = Get<PathCreator>("Path").nodes;
 		Assert.Equal(new[] { "Path", "000", "001", "002", "003" }, nodes.Select(t => t.name));
 		Vector3 Up(Transform t) => t.position + Vector3.up;
-		Assert.Equal(nodes.Select(Up), Debug.lines.Select(l => l.start));
-		Assert.Equal(nodes.Skip(1).Concat(nodes.Take(1)).Select(Up), Debug.lines.Select(l => l.end));
+		Assert.Equal(nodes.Skip(1).Select(Up), Debug.lines.Select(l => l.start));
+		Assert.Equal(nodes.Skip(2).Concat(nodes.Skip(1).Take(1)).Select(Up), Debug.lines.Select(l => l.end));
 		Assert.Equal(nodes.Skip(1).Select(Up), Gizmos.spheres.Where(s => s.radius == 0.75f).Select(s => s.center));
 	}
 
