@@ -209,7 +209,7 @@ public class RaceUI : MonoBehaviour
 		
 		if(wrongwayText)
 		{
-			if(player.GetComponent<Statistics>().goingWrongway)
+			if(player.goingWrongway)
 				wrongwayText.text = wrongWayText();
 			else
 				wrongwayText.text = string.Empty;
@@ -302,7 +302,7 @@ public class RaceUI : MonoBehaviour
 	void TimeTrialUI()
 	{
 		if(rank)
-			rank.text = "Pos " + player.GetComponent<Statistics>().rank + "/" + RankManager.instance.currentRacers;
+			rank.text = "Pos " + player.rank + "/" + RankManager.instance.currentRacers;
 			
 		// In a time trial, the lap counter has no total because no lap limit is shown.
 		if(lap)
@@ -331,7 +331,7 @@ public class RaceUI : MonoBehaviour
 		}
 		if(wrongwayText)
 		{
-			if(player.GetComponent<Statistics>().goingWrongway)
+			if(player.goingWrongway)
 				wrongwayText.text = wrongWayText();
 			else
 				wrongwayText.text = string.Empty;
@@ -341,7 +341,7 @@ public class RaceUI : MonoBehaviour
     void CheckpointRaceUI()
 	{
 		if(rank)
-			rank.text = "Pos " + player.GetComponent<Statistics>().rank + "/" + RankManager.instance.currentRacers;
+			rank.text = "Pos " + player.rank + "/" + RankManager.instance.currentRacers;
 			
 		// In a checkpoint race, the lap label shows checkpoint progress, and the lap-time texts
 		// are blanked.
@@ -364,7 +364,7 @@ public class RaceUI : MonoBehaviour
 		
 		if(wrongwayText)
 		{
-			if(player.GetComponent<Statistics>().goingWrongway)
+			if(player.goingWrongway)
 				wrongwayText.text = wrongWayText();
 			else
 				wrongwayText.text = string.Empty;
@@ -409,19 +409,19 @@ public class RaceUI : MonoBehaviour
 		
 		if(needle)
 		{
-			float temp = 0;
+			float speedFraction = 0;
 			if(player.GetComponent<Car_Controller>())
-				temp = (float)player.GetComponent<Car_Controller>().currentSpeed / maxNeedleAngle;
+				speedFraction = player.GetComponent<Car_Controller>().currentSpeed / maxNeedleAngle;
 			if(player.GetComponent<Motorbike_Controller>())
-				temp = (float)player.GetComponent<Motorbike_Controller>().currentSpeed / maxNeedleAngle;
+				speedFraction = player.GetComponent<Motorbike_Controller>().currentSpeed / maxNeedleAngle;
 			if(player.GetComponent<BikeControl>())
-				temp = (float)player.GetComponent<BikeControl>().speed / maxNeedleAngle;
+				speedFraction = player.GetComponent<BikeControl>().speed / maxNeedleAngle;
 			
 			// Mathf.Lerp clamps its factor to 0..1. Speed is divided by maxNeedleAngle, not by a
 			// top speed. With the defaults, 100 mph gives 100 / 160 * 0.85 = 0.53125, so the angle
 			// is -20 + 180 * 0.53125 = 75.6. The needle stops at 160 once speed reaches 160 /
 			// 0.85, about 188 mph.
-			needleRotation = Mathf.Lerp(minNeedleAngle, maxNeedleAngle, temp * rotationMultiplier);
+			needleRotation = Mathf.Lerp(minNeedleAngle, maxNeedleAngle, speedFraction * rotationMultiplier);
 			// The angle is negated so that a higher speed turns the needle clockwise. Only z
 			// changes; x and y keep their current values.
 			needle.transform.eulerAngles = new Vector3(needle.transform.eulerAngles.x, needle.transform.eulerAngles.y, -needleRotation);
@@ -558,7 +558,7 @@ public class RaceUI : MonoBehaviour
 		{
 			// Progress is shown as a fraction of maxProgress. For example, 30 of 120 frames fills
 			// a quarter of the bar.
-			progressBar.fillAmount = (float)ReplayManager.instance.progress / ((float)ReplayManager.instance.maxProgress);
+			progressBar.fillAmount = (float)ReplayManager.instance.progress / ReplayManager.instance.maxProgress;
 		}
 	}
 	
@@ -601,7 +601,7 @@ public class RaceUI : MonoBehaviour
 	   // The last step can leave alpha slightly below zero, which ends the loop.
 	   while(col.a > 0)
 	   {
-		   col.a -= (float)Time.deltaTime * speed;
+		   col.a -= Time.deltaTime * speed;
 		   screenFade.color = col;
 		   yield return null;
 	   }
@@ -614,7 +614,7 @@ public class RaceUI : MonoBehaviour
 	   screenFade.color = col;
 	   while(col.a < 1)
 	   {
-		   col.a += (float)Time.deltaTime * speed;
+		   col.a += Time.deltaTime * speed;
 		   screenFade.color = col;
 		   yield return null;
 		   // The check comes after the yield, so the fully opaque frame is drawn once before
