@@ -7,7 +7,7 @@ using System.Collections.Generic;
 public class CameraSwitcher : MonoBehaviour
 {
 	int index;
-	Texture t1;
+	Texture cameraIcon;
 	List<Camera> cameras = new List<Camera>();
 		
 	void Start ()
@@ -29,12 +29,12 @@ public class CameraSwitcher : MonoBehaviour
 				cameras.Add(cam);
 				// Lower depth keeps child cameras behind the player camera when more than one
 				// renders.
-				cam.GetComponent<Camera>().depth = -1;
+				cam.depth = -1;
 			}
 		}
 		
 		EnableCamera(0);
-		t1 = Resources.Load("cam") as Texture;
+		cameraIcon = Resources.Load("cam") as Texture;
 	}
 	
 	void Update ()
@@ -87,11 +87,11 @@ public class CameraSwitcher : MonoBehaviour
 	
 	void OnGUI()
 	{
-		GUIStyle s1 = new GUIStyle();
+		GUIStyle emptyStyle = new GUIStyle();
 	
 	// A 100 px button at the right edge, its top 210 px above mid-screen, drawn with the "cam"
 	// texture and an empty style.
-	if(GUI.Button(new Rect(Screen.width - 100, Screen.height/2 - 210, 100, 100), t1, s1))
+	if(GUI.Button(new Rect(Screen.width - 100, Screen.height/2 - 210, 100, 100), cameraIcon, emptyStyle))
 	{
 		SwitchCamera();
 	}		
