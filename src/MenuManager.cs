@@ -153,7 +153,7 @@ public class MenuManager : MonoBehaviour
     /// </summary>
     private int reklam;
 
-    string adUnitId2;
+    string interstitialAdUnitId;
 
 	// The unlock flags as set in the inspector, before saved unlocks overwrite them.
 	private List<bool> vehicleUnlocks;
@@ -187,8 +187,8 @@ public class MenuManager : MonoBehaviour
         // Show the ad.
         bannerView.Show();
 
-    adUnitId2 = "YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
-        interstitial = new InterstitialAd(adUnitId2);
+    interstitialAdUnitId = "YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID";
+        interstitial = new InterstitialAd(interstitialAdUnitId);
         // Create an empty ad request.
         AdRequest request2 = new AdRequest.Builder().Build();
         // Load the interstitial with the request.
@@ -323,10 +323,10 @@ public class MenuManager : MonoBehaviour
 				vehicleName.text = menuVehicles[playerVehicleIndex].name;
 				// Refreshed every frame because the index can change from keys or buttons at any
 				// time.
-				topSpeed_StatBar.fillAmount = ((menuVehicles[playerVehicleIndex].topSpeed)/(100f));
-				acceleration_StatBar.fillAmount = (menuVehicles[playerVehicleIndex].acceleration)/(100f);
-				handling_StatBar.fillAmount = (menuVehicles[playerVehicleIndex].handling)/(100f);
-				braking_StatBar.fillAmount = (menuVehicles[playerVehicleIndex].braking)/(100f);
+				topSpeed_StatBar.fillAmount = menuVehicles[playerVehicleIndex].topSpeed / 100f;
+				acceleration_StatBar.fillAmount = menuVehicles[playerVehicleIndex].acceleration / 100f;
+				handling_StatBar.fillAmount = menuVehicles[playerVehicleIndex].handling / 100f;
+				braking_StatBar.fillAmount = menuVehicles[playerVehicleIndex].braking / 100f;
 				
 				if(menuVehicles[playerVehicleIndex].unlocked)
 				{
@@ -609,7 +609,7 @@ public class MenuManager : MonoBehaviour
             {
                 interstitial.Show();
                 // A fresh interstitial is built and loaded so the next race start has one to show.
-                interstitial = new InterstitialAd(adUnitId2);
+                interstitial = new InterstitialAd(interstitialAdUnitId);
                 AdRequest request = new AdRequest.Builder().Build();
                 interstitial.LoadAd(request);
             }

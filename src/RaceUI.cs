@@ -12,7 +12,7 @@ public class RaceUI : MonoBehaviour
 	public static RaceUI instance;
 	Statistics player;
 	private InterstitialAd interstitial;
-	private string adUnitId2;
+	private string interstitialAdUnitId;
 	private int reklam;
 	void Awake()
     {
@@ -20,8 +20,8 @@ public class RaceUI : MonoBehaviour
         instance = this;
         // The interstitial is requested at startup so that it can be ready by the time Restart is
         // pressed.
-        adUnitId2 = "ca-app-pub-0000000000000000/0000000000";
-        interstitial = new InterstitialAd(adUnitId2);
+        interstitialAdUnitId = "ca-app-pub-0000000000000000/0000000000";
+        interstitial = new InterstitialAd(interstitialAdUnitId);
         AdRequest request = new AdRequest.Builder().Build();
         interstitial.LoadAd(request);
         
@@ -649,7 +649,7 @@ public class RaceUI : MonoBehaviour
    	if (interstitial.IsLoaded())
         {
             interstitial.Show();
-            interstitial = new InterstitialAd(adUnitId2);
+            interstitial = new InterstitialAd(interstitialAdUnitId);
             AdRequest request = new AdRequest.Builder().Build();
             interstitial.LoadAd(request);
         }
